@@ -15,7 +15,7 @@ public class Constant : MonoBehaviour {
 
     /// <summary>
     /// Creates an instance with new when none is set, so that object is not attached to any
-    /// GameObject; Awake never assigns instance.
+    /// GameObject; the scene's Constant sets instance in Awake.
     /// </summary>
     public static Constant GetInstance
     {
@@ -31,7 +31,7 @@ public class Constant : MonoBehaviour {
 
     void Awake()
     {
-
+        instance = this;
     }
 
     /// <summary>
