@@ -15,13 +15,14 @@ public class Constant : MonoBehaviour {
 
     /// <summary>
     /// Creates an instance with new when none is set, so that object is not attached to any
-    /// GameObject; the scene's Constant sets instance in Awake.
+    /// GameObject; the scene's Constant sets instance in Awake. Tests the reference itself, as an
+    /// object made with new compares equal to null in Unity.
     /// </summary>
     public static Constant GetInstance
     {
         get
         {
-            if (instance == null)
+            if (instance is null)
             {
                 instance = new Constant();
             }
@@ -131,9 +132,6 @@ public class Constant : MonoBehaviour {
         }
     }
 
-    /// <summary>
-    /// Sends "openInsert" to the host, the same call that openInsert makes.
-    /// </summary>
     public void openBanner()
     {
         Debug.Log(MethodBase.GetCurrentMethod().Name);
@@ -145,7 +143,7 @@ public class Constant : MonoBehaviour {
 
             if (null != jo)
             {
-                jo.Call("openInsert");
+                jo.Call("openBanner");
             }
         }
     }

@@ -17,7 +17,7 @@ public class MissionObjectiveText : MonoBehaviour
     {
         // Runs every frame, so a language change or a new MissionSelected value shows up on the
         // next frame. Any language other than "zh" falls through to English.
-        if(Constant.GetInstance.Language == "zh")
+        if(LocalizationManager.GetInstance.language == "zh")
         {
             // GetInt returns 0 when the key was never saved, so a fresh install shows mission 0's
             // objective. Values outside 0 to 29 match no case and leave the label's current text

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Sets the objective line from the scene name and Constant.Language.
+/// Sets the objective line from the scene name and the LocalizationManager language.
 /// </summary>
 public class MissionScript : MonoBehaviour
 {
@@ -16,9 +16,9 @@ public class MissionScript : MonoBehaviour
         // default text.
         string s = Application.loadedLevelName;
 
-        // Reads Constant.Language, not the saved LocalizationManager language, so this text can
-        // differ from a language chosen by setLang.
-        if (Constant.GetInstance.Language == "zh")
+        // Reads the saved LocalizationManager language, so this text follows a language chosen by
+        // setLang.
+        if (LocalizationManager.GetInstance.language == "zh")
         {
             switch (s)
             {

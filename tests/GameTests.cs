@@ -207,6 +207,10 @@ public class GameTests
 
         PlayerPrefs.SetInt("MissionSelected", 30);
         Assert.Equal("kept", Label<MissionObjectiveText>(m => m.GetComponent<Text>().text = "kept").text);
+
+        LocalizationManager.GetInstance.setLang("en");
+        PlayerPrefs.SetInt("MissionSelected", 8);
+        Assert.Equal("Go through all the checkpoints to reach your destination in 150 seconds", Label<MissionObjectiveText>().text);
     }
 
     [Fact]
@@ -217,6 +221,10 @@ public class GameTests
 
         Application.LoadLevel("Bonus");
         Assert.Equal(" 通过所有检查点，在90秒内到达目的地 ",
+            Label<MissionScript>(m => m.objectiveText = m.GetComponent<Text>()).text);
+
+        LocalizationManager.GetInstance.setLang("en");
+        Assert.Equal("Go through all the checkpoints to reach your destination in 90 seconds",
             Label<MissionScript>(m => m.objectiveText = m.GetComponent<Text>()).text);
     }
 
@@ -252,13 +260,14 @@ public class GameTests
         Assert.Equal(new[]
         {
             "getStatus", "getReward", "getOrder", "getChannel", "openNative", "openIconNative",
-            "openInsert", "openInsert", "destroyBanner", "openVideo 2", "showNativeInsert", "pay 5",
+            "openInsert", "openBanner", "destroyBanner", "openVideo 2", "showNativeInsert", "pay 5",
             "exit", "gameOver", "changeState 4", "setScene 1", "moreGame", "clickYS", "showTip hi",
         }, output.Split('\n').Where(l => l.StartsWith("activity: ")).Select(l => l.Substring(10).TrimEnd()));
         Assert.Equal(7, constant.nStatus);
         Assert.False(constant.bReward);
         Assert.False(constant.bOrder);
         Assert.Equal("store", constant.sChannel);
+        Assert.Same(constant, Constant.GetInstance);
     }
 
     [Fact]

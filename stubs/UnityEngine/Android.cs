@@ -80,6 +80,7 @@ namespace UnityEngine
         public void openNative() => Print();
         public void openIconNative() => Print();
         public void openInsert() => Print();
+        public void openBanner() => Print();
         public void destroyBanner() => Print();
         public void openVideo(int num) => Print(num);
         public void showNativeInsert() => Print();

@@ -36,9 +36,24 @@ namespace UnityEngine
             return GameObject.scene.SelectMany(g => g.components).OfType<T>().ToArray();
         }
 
+        /// <summary>
+        /// As in Unity: a destroyed object, or a component made with new and so on no GameObject,
+        /// compares equal to null.
+        /// </summary>
+        public static bool operator ==(Object x, Object y)
+        {
+            return x is null || y is null ? !(x ?? y) : ReferenceEquals(x, y);
+        }
+
+        public static bool operator !=(Object x, Object y) => !(x == y);
+
+        public override bool Equals(object other) => ReferenceEquals(this, other);
+
+        public override int GetHashCode() => base.GetHashCode();
+
         public static implicit operator bool(Object obj)
         {
-            return obj != null && !obj.destroyed;
+            return obj is not null && !obj.destroyed && !(obj is Component { gameObject: null });
         }
     }
 
