@@ -18,8 +18,8 @@ public class LocalizationManager
 
     public string language = chinese;
 
-    Dictionary<string, string> dic1 = new Dictionary<string, string>();
-    Dictionary<string, string> dic2 = new Dictionary<string, string>();
+    Dictionary<string, string> chineseTable = new Dictionary<string, string>();
+    Dictionary<string, string> englishTable = new Dictionary<string, string>();
 
     public LocalizationManager()
     {
@@ -27,20 +27,20 @@ public class LocalizationManager
         TextAsset txt = Resources.Load<TextAsset>(mytextlang);
         string text = txt.text;
         // Each nonempty line is key=zhText=enText, for example "start=开始=Start" gives
-        // dic1["start"]="开始" and dic2["start"]="Start".
-        string[] strs = text.Split('\n');
-        foreach (string s in strs)
+        // chineseTable["start"]="开始" and englishTable["start"]="Start".
+        string[] lines = text.Split('\n');
+        foreach (string line in lines)
         {
             // Skips blank lines, such as the empty piece after a trailing newline.
-            if (string.IsNullOrEmpty(s))
+            if (string.IsNullOrEmpty(line))
             {
                 continue;
             }
-            string[] temp = s.Split('=');
+            string[] fields = line.Split('=');
             // A line with fewer than three fields throws, and a repeated key throws in Add; a '='
             // inside a text splits it into more fields, and only the first three are used.
-            dic1.Add(temp[0], temp[1]);
-            dic2.Add(temp[0], temp[2]);
+            chineseTable.Add(fields[0], fields[1]);
+            englishTable.Add(fields[0], fields[2]);
 
         }
     }
@@ -93,23 +93,23 @@ public class LocalizationManager
 
         if (language == chinese)
         {
-            if (!dic1.ContainsKey(key))
+            if (!chineseTable.ContainsKey(key))
             {
                 return null;
             }
             string returnStr = null;
-            dic1.TryGetValue(key, out returnStr);
+            chineseTable.TryGetValue(key, out returnStr);
             return returnStr;
 
         }
         else
         {
-            if (!dic2.ContainsKey(key))
+            if (!englishTable.ContainsKey(key))
             {
                 return null;
             }
             string returnStr = null;
-            dic2.TryGetValue(key, out returnStr);
+            englishTable.TryGetValue(key, out returnStr);
             return returnStr;
 
         }
